@@ -122,8 +122,9 @@ namespace JalteRio
                 {
                 this.Cursor = Cursors.WaitCursor;
 
-                    // The imports run in this order. An exception in any of them skips the rest,
-                    // including ImpostaSconto.
+                    // The imports run in this order, after the invoice numbers are brought back to
+                    // SARA. An exception in any of them skips the rest, including ImpostaSconto.
+                    AggiornaNumeriFatturaSARA();
                     GestSara.ImportaTblTBolle(dtInizio.DateTime, dtFine.DateTime, txtAnno.Text);
                     GestSara.ImportaTblDBolle(dtInizio.DateTime, dtFine.DateTime, txtAnno.Text);
                     GestSara.SistemaDati();
@@ -287,7 +288,7 @@ namespace JalteRio
                 LogManager.GetLogger("SelezioneErrata").Warn("Errore, l'elenco contiene bolle NS non inviabili a LOGO");
             }
             
-            return (esito && esito3 && !esito4);
+            return (esito && esito2 && esito3 && !esito4);
         }
 
         /// <summary>
@@ -905,7 +906,7 @@ namespace JalteRio
             }
             else
             {
-                appFiltroC = "[TIPFAT] Not Like 'C%'";
+                appFiltroC = "Not [TIPFAT] like 'C%'";
                 appFiltro = this.gridView1.Columns["TIPFAT"].FilterInfo.FilterString;
                 appFiltro = appFiltro.Replace(appFiltroC, "");
                 appFiltro = appFiltro.Replace(" And ", "");
@@ -1031,10 +1032,14 @@ namespace JalteRio
                                     cmdSelTestMag.Parameters["@Anno"].Value = item.Anno;
                                     cmdSelTestMag.Parameters["@NumBol"].Value = item.NumBol;
 
-                                    // With no invoiced match, ExecuteScalar returns null and this
-                                    // line throws, ending the loop. Notes updated before keep
-                                    // their new TAGFAT.
-                                    int numFat = int.Parse(cmdSelTestMag.ExecuteScalar().ToString());
+                                    // With no invoiced match, ExecuteScalar returns null and the
+                                    // note keeps its TAGFAT until a later import.
+                                    object fattura = cmdSelTestMag.ExecuteScalar();
+                                    if (fattura == null)
+                                    {
+                                        continue;
+                                    }
+                                    int numFat = int.Parse(fattura.ToString());
                                     OdbcCommand cmdInfo = new OdbcCommand("BEGIN WORK", saraCnn);
                                     cmdInfo.ExecuteNonQuery();
                                     cmdUpdInfoBol.Parameters["@TagFat"].Value = numFat;

@@ -53,11 +53,13 @@ namespace DevExpress.Utils
             if (font != null) c.Font = font;
         }
 
-        internal void ApplyTo(DataGridViewCellStyle s)
+        /// <summary>Colours a cell style; with selection, also the cell of the focused row.</summary>
+        internal void ApplyTo(DataGridViewCellStyle s, bool selection)
         {
             if (!backColor.IsEmpty) s.BackColor = backColor;
             if (!foreColor.IsEmpty) s.ForeColor = foreColor;
             if (font != null) s.Font = font;
+            if (selection && !backColor.IsEmpty) { s.SelectionBackColor = backColor; s.SelectionForeColor = s.ForeColor; }
         }
     }
 }
