@@ -30,6 +30,14 @@ namespace JalteRio.Tests
 
         static Ui()
         {
+            // Mono's settings provider reads the entry program's configuration, here the test
+            // runner's: the program's settings are taken from this assembly's configuration.
+            var sezione = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/JalteRio.Properties.Settings");
+            foreach (SettingElement s in sezione.Settings)
+            {
+                var tipo = Impostazioni().Properties[s.Name].PropertyType;
+                Impostazioni()[s.Name] = System.ComponentModel.TypeDescriptor.GetConverter(tipo).ConvertFromInvariantString(s.Value.ValueXml.InnerText);
+            }
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
