@@ -201,7 +201,7 @@ def fault(codice, testo_errore):
 
 
 class Gestore(BaseHTTPRequestHandler):
-    protocol_version = 'HTTP/1.1'
+    protocol_version = 'HTTP/1.0'  # one request a connection: Mono's client stalls on kept-alive ones
 
     def do_POST(self):
         corpo = self.rfile.read(int(self.headers.get('Content-Length', 0)))

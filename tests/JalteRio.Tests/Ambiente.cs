@@ -30,6 +30,8 @@ namespace JalteRio.Tests
 
         static Ui()
         {
+            // The program finds Log4Net.config in the folder it starts from.
+            Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(typeof(FrmEvleTra).Assembly.Location);
             // Mono's settings provider reads the entry program's configuration, here the test
             // runner's: the program's settings are taken from this assembly's configuration.
             var sezione = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/JalteRio.Properties.Settings");
