@@ -201,7 +201,7 @@ def fault(codice, testo_errore):
 
 
 class Gestore(BaseHTTPRequestHandler):
-    protocol_version = 'HTTP/1.0'  # one request a connection: Mono's client stalls on kept-alive ones
+    protocol_version = 'HTTP/1.1'
 
     def do_POST(self):
         corpo = self.rfile.read(int(self.headers.get('Content-Length', 0)))
@@ -229,6 +229,9 @@ class Gestore(BaseHTTPRequestHandler):
         self.send_response(stato)
         self.send_header('Content-Type', 'text/xml; charset=utf-8')
         self.send_header('Content-Length', str(len(dati)))
+        # One request a connection: Mono's client can stall on a kept-alive one.
+        self.send_header('Connection', 'close')
+        self.close_connection = True
         self.end_headers()
         self.wfile.write(dati)
 
