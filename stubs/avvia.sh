@@ -23,6 +23,7 @@ if [ ! -s "$PGDATA/PG_VERSION" ]; then
     come_postgres "$PGBIN/initdb" -D "$PGDATA" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >"$LOG/initdb.log"
 fi
 if ! porta_aperta 55432; then
+    rm -f "$PGDATA/postmaster.pid"   # left by a server that was killed
     come_postgres "$PGBIN/pg_ctl" -D "$PGDATA" -l "$LOG/postgres.log" -w \
         -o "-p 55432 -k /tmp -c listen_addresses=127.0.0.1" start >/dev/null
 fi
