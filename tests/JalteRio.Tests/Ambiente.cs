@@ -78,16 +78,19 @@ namespace JalteRio.Tests
                 ExceptionDispatchInfo.Capture(errore).Throw();
         }
 
-        public static FrmEvleTra Apri()
+        /// <summary>Opens the main window (after the password), works in it and closes it.</summary>
+        public static void ConForm(Action<FrmEvleTra> azione)
         {
             FrmEvleTra form = null;
             Esegui(() => { form = new FrmEvleTra(); form.Show(); });
-            return form;
-        }
-
-        public static void Chiudi(Form form)
-        {
-            Esegui(() => form.Dispose());
+            try
+            {
+                azione(form);
+            }
+            finally
+            {
+                Esegui(() => form.Dispose());
+            }
         }
 
         /// <summary>Runs one of the form's event handlers, as its button or check box does.</summary>

@@ -14,8 +14,7 @@ namespace JalteRio.Tests
         public void ConLaPasswordGiustaSiApreLaFinestraDellaDitta()
         {
             Ui.Azzera();
-            var form = Ui.Apri();
-            try
+            Ui.ConForm(form =>
             {
                 string ditta = Ui.Impostazione<string>("CodiceDitta");
                 Ui.Esegui(() =>
@@ -28,11 +27,7 @@ namespace JalteRio.Tests
                     Assert.Equal(fine.AddMonths(-1).Date, Ui.Campo<DateEdit>(form, "dtInizio").DateTime.Date);
                     Assert.True(Ui.Campo<UICheckBox>(form, "cmbFatturati").Checked);
                 });
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
+            });
         }
 
         [Fact]

@@ -15,19 +15,6 @@ namespace JalteRio.Tests
             Dati.BollaSara(numero, "2024-03-15", stato == "" ? 0 : -1);
         }
 
-        static void ConForm(Action<FrmEvleTra> azione)
-        {
-            var form = Ui.Apri();
-            try
-            {
-                azione(form);
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
-        }
-
         [Fact]
         public void ControllateSegnaLeBolleSpuntateEMuoveTagfat()
         {
@@ -35,7 +22,7 @@ namespace JalteRio.Tests
             Bolla(201);
             Bolla(202);
             Bolla(203);
-            ConForm(form =>
+            Ui.ConForm(form =>
             {
                 Dati.Spunta(form, 201, 202);
                 Ui.Premi(form, "btnControllate_Click");
@@ -65,7 +52,7 @@ namespace JalteRio.Tests
                                          new { Bolla = 213m, Messaggi = new[] { ko, "Errore, l'elenco contiene righe senza codice cliente Business" } } })
             {
                 Ui.Messaggi.Clear();
-                ConForm(form =>
+                Ui.ConForm(form =>
                 {
                     Ui.Esegui(() => Ui.Campo<UICheckBox>(form, "cmbFatturati").Checked = false);
                     Dati.Spunta(form, 210, caso.Bolla);
@@ -83,7 +70,7 @@ namespace JalteRio.Tests
             Dati.Azzera();
             Bolla(220, stato: "C");
             Bolla(221, stato: "C");
-            ConForm(form =>
+            Ui.ConForm(form =>
             {
                 Dati.Spunta(form, 220);
                 Ui.Premi(form, "btnResetStato_Click");
@@ -103,7 +90,7 @@ namespace JalteRio.Tests
             Bolla(230, codbus: "9019999");
             Bolla(231);
             Ui.Conto = "4010002";
-            ConForm(form =>
+            Ui.ConForm(form =>
             {
                 Dati.Spunta(form, 231);
                 Ui.Premi(form, "cmbCambiaConto_Click");
@@ -115,7 +102,7 @@ namespace JalteRio.Tests
                                  "Attenzione!, l'operazione può essere fatta solo per un documento!" }, Ui.Messaggi);
             Assert.Equal("9019999", Dati.Staging(230, "CODBUS"));
 
-            ConForm(form =>
+            Ui.ConForm(form =>
             {
                 Dati.Spunta(form, 230);
                 Ui.Premi(form, "cmbCambiaConto_Click");
@@ -132,7 +119,7 @@ namespace JalteRio.Tests
             Bolla(241, tipfat: "NS");
             Bolla(242, tipfat: "C");
             Bolla(243, stato: "I");
-            ConForm(form =>
+            Ui.ConForm(form =>
             {
                 var vista = Ui.Campo<GridView>(form, "gridView1");
                 var fatturati = Ui.Campo<UICheckBox>(form, "cmbFatturati");
@@ -162,7 +149,7 @@ namespace JalteRio.Tests
             Dati.Azzera();
             Bolla(250);
             using (Ui.Imposta("CNS", true))
-                ConForm(form =>
+                Ui.ConForm(form =>
                 {
                     Dati.Spunta(form, 250);
                     Ui.Premi(form, "btnControllate_Click");

@@ -44,8 +44,7 @@ namespace JalteRio.Tests
             Dati.Bolla(107, stato: "C");
             Db.Staging("UPDATE _TBOLLE SET RAGSOC = 'GIA CONTROLLATA' WHERE NUMBOL = 107");
             Dati.Bolla(108);                                // staged earlier, no longer in SARA's range
-            var form = Ui.Apri();
-            try
+            Ui.ConForm(form =>
             {
                 Importa(form);
 
@@ -56,11 +55,7 @@ namespace JalteRio.Tests
                 Assert.Equal(2, Convert.ToInt32(Db.ValoreStaging("SELECT COUNT(1) FROM _DBOLLE WHERE NUMBOL = 101")));
                 Assert.Equal("A\nB", Db.ValoreStaging("SELECT DOCDES FROM vw_DBOLLE WHERE NUMBOL = 101 AND NRIGO = 1"));
                 Ui.Esegui(() => Assert.Equal(3, Ui.Campo<GridView>(form, "gridView1").RowCount));
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
+            });
         }
 
         [Fact]
@@ -70,17 +65,7 @@ namespace JalteRio.Tests
             Dati.BollaSara(101, "2024-03-15", newror: 9001);
             Dati.BollaSara(50001, "2024-03-15", newror: 9003);
             using (Ui.Imposta("CNS", true))
-            {
-                var form = Ui.Apri();
-                try
-                {
-                    Importa(form);
-                }
-                finally
-                {
-                    Ui.Chiudi(form);
-                }
-            }
+                Ui.ConForm(Importa);
 
             Assert.Equal(new decimal[] { 50001 }, Copiate());
             Assert.Equal(1, Convert.ToInt32(Db.ValoreStaging("SELECT COUNT(1) FROM _DBOLLE")));

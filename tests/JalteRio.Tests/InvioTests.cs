@@ -44,16 +44,11 @@ namespace JalteRio.Tests
         static void Invia(string gestore, params decimal[] numeri)
         {
             int prima = Log().Length;
-            var form = Ui.Apri();
-            try
+            Ui.ConForm(form =>
             {
                 Dati.Spunta(form, numeri);
                 Ui.Premi(form, gestore);
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
+            });
             if (Log().Substring(prima).Contains("System.TimeoutException"))
                 throw new StalloMono();
         }

@@ -13,8 +13,7 @@ namespace JalteRio.Tests
             Dati.BollaSara(403, "2024-03-17", newror: 9001);
             Db.Business("INSERT INTO testmag (tm_tipork, tm_serie, tm_anno, tm_numdoc, tm_numfat, tm_flfatt, tm_datdoc, tm_conto) " +
                         "VALUES ('B', 'E', 2024, 401, 77, 'S', '2024-03-15', 4010001), ('B', 'E', 2024, 402, NULL, 'N', '2024-03-16', 4010001)");
-            var form = Ui.Apri();
-            try
+            Ui.ConForm(form =>
             {
                 Ui.Risposte.Enqueue(System.Windows.Forms.DialogResult.No);
                 ImportaTests.Importa(form);
@@ -22,11 +21,7 @@ namespace JalteRio.Tests
 
                 Ui.Messaggi.Clear();
                 ImportaTests.Importa(form);
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
+            });
 
             Assert.Equal(new[] { "Si vuole recuperare i numeri fattura per SARA?",
                                  "Effettuata correttamente l'importazione della tabella INFO.TBOLLE da Sara" }, Ui.Messaggi);

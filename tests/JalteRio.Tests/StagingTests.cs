@@ -10,8 +10,7 @@ namespace JalteRio.Tests
         public void AggiornaVistaMostraLeBolleConControlliERighe()
         {
             Dati.Azzera();
-            var form = Ui.Apri();
-            try
+            Ui.ConForm(form =>
             {
                 Dati.Bolla(101);
                 Dati.Riga(101, 1, "ART001", newror: 9001);
@@ -47,11 +46,7 @@ namespace JalteRio.Tests
                     Assert.Equal("", righe.GetRowCellValue(1 - vite, "DOCDES"));
                     vista.CollapseMasterRow(r101);
                 });
-            }
-            finally
-            {
-                Ui.Chiudi(form);
-            }
+            });
         }
 
         [Theory]
