@@ -42,6 +42,7 @@ namespace JalteRio.Tests
             }
             var thread = new Thread(() =>
             {
+                WindowsFormsSynchronizationContext.AutoInstall = false;   // as Program.Main
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Rispondi();
                 timer.Start();
