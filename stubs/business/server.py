@@ -229,9 +229,6 @@ class Gestore(BaseHTTPRequestHandler):
         self.send_response(stato)
         self.send_header('Content-Type', 'text/xml; charset=utf-8')
         self.send_header('Content-Length', str(len(dati)))
-        # One request a connection: Mono's client can stall on a kept-alive one.
-        self.send_header('Connection', 'close')
-        self.close_connection = True
         self.end_headers()
         self.wfile.write(dati)
 
