@@ -99,6 +99,13 @@ def struttura(cur, op):
     return {}
 
 
+def presente(cur, chiave):
+    """Whether testmag already holds the document (type, series, year, number)."""
+    cur.execute('SELECT 1 FROM testmag WHERE tm_tipork = %s AND tm_serie = %s AND tm_anno = %s'
+                ' AND tm_numdoc = %s', chiave)
+    return cur.fetchone() is not None
+
+
 def NuovoDocumentoEx(cur, op):
     t = figlio(op, 'testata')
     sid = intero(t, 'ID')
@@ -117,9 +124,7 @@ def NuovoDocumentoEx(cur, op):
     cur.execute('SELECT 1 FROM conti WHERE co_conto = %s', (conto,))
     if not cur.fetchone():
         return ko('Conto %d inesistente' % conto)
-    cur.execute('SELECT 1 FROM testmag WHERE tm_tipork = %s AND tm_serie = %s AND tm_anno = %s'
-                ' AND tm_numdoc = %s', (tipo, serie, data.year, numero))
-    if cur.fetchone():
+    if presente(cur, (tipo, serie, data.year, numero)):
         return ko('Documento %s/%s/%d/%d già presente' % (tipo, serie, data.year, numero))
     APERTI[sid] = {'righe': [], 't': (
         tipo, serie, data.year, numero, data, testo(t, 'codditt'), conto, intero(t, 'codpaga'),
@@ -154,9 +159,7 @@ def SalvaDocumento(cur, op):
     if doc is None:
         return ko('Nessun documento aperto nella sessione %d' % sid)
     t = doc['t']
-    cur.execute('SELECT 1 FROM testmag WHERE tm_tipork = %s AND tm_serie = %s AND tm_anno = %s'
-                ' AND tm_numdoc = %s', t[:4])
-    if cur.fetchone():
+    if presente(cur, t[:4]):
         return ko('Documento %s/%s/%d/%d già presente' % t[:4])
     cur.execute(
         "INSERT INTO testmag (tm_tipork, tm_serie, tm_anno, tm_numdoc, tm_numfat, tm_flfatt, tm_datdoc,"
