@@ -327,7 +327,8 @@ namespace JalteRio
                         while (dtDBolle.Read())
                         {
                             // The numbers are joined for the IN list, so 50001 and 50002 give
-                            // '50001,50002'. The trailing comma is cut below.
+                            // '50001,50002'. The trailing comma is cut below, and an empty list
+                            // becomes NULL, which matches no row.
                             numBol = numBol + dtDBolle.GetValue(0).ToString() + ",";
                         }
                         
@@ -337,6 +338,10 @@ namespace JalteRio
                     if (numBol.Length > 0)
                     {
                         numBol = numBol.Substring(0, numBol.Length - 1);
+                    }
+                    else
+                    {
+                        numBol = "NULL";
                     }
 
                 }
@@ -435,6 +440,10 @@ namespace JalteRio
                     {
                         elenco = elenco.Substring(0, elenco.Length - 1);
                     }
+                    else
+                    {
+                        elenco = "NULL";
+                    }
                 }
             }
             catch (Exception)
@@ -473,6 +482,10 @@ namespace JalteRio
                     if (elenco.Length > 0)
                     {
                         elenco = elenco.Substring(0, elenco.Length - 1);
+                    }
+                    else
+                    {
+                        elenco = "NULL";
                     }
                 }
             }

@@ -59,6 +59,29 @@ namespace JalteRio.Tests
         }
 
         [Fact]
+        public void ImportaSenzaDescrizioniOSenzaBolleVaAFondo()
+        {
+            Dati.Azzera();
+            Dati.BollaSara(101, "2024-03-15");              // its only line has NEWROR 0
+            Db.Sara("UPDATE INFO.TBOLLE SET SCOCAS = 4 WHERE NUMBOL = 101");
+            Ui.ConForm(form =>
+            {
+                Importa(form);
+
+                Assert.Contains("Effettuata correttamente l'importazione della tabella INFO.TBOLLE da Sara", Ui.Messaggi);
+                Assert.Equal(new decimal[] { 101 }, Copiate());
+                Assert.Equal(4m, Convert.ToDecimal(Db.ValoreStaging("SELECT SCOART FROM _DBOLLE WHERE NUMBOL = 101 AND NRIGO = 1")));
+
+                Ui.Messaggi.Clear();
+                Db.Sara("DELETE FROM INFO.DBOLLE");
+                Db.Sara("DELETE FROM INFO.TBOLLE");
+                Importa(form);
+
+                Assert.Contains("Effettuata correttamente l'importazione della tabella INFO.TBOLLE da Sara", Ui.Messaggi);
+            });
+        }
+
+        [Fact]
         public void ImportaInModalitaCnsCopiaSoloDa50000()
         {
             Dati.Azzera();
