@@ -158,8 +158,8 @@ namespace JalteRio
         }
 
         /// <summary>
-        /// Marks the selection "C" only when ControllaSelezione accepts it. impostaStato reports
-        /// its errors only to the log.
+        /// Marks the selection "C" only when ControllaSelezione accepts it. An error of
+        /// impostaStato is shown and the grid is not reloaded.
         /// </summary>
         private void btnControllate_Click(object sender, EventArgs e)
         {
@@ -174,6 +174,10 @@ namespace JalteRio
                         impostaStato(gridView1.GetSelectedRows(), "C");
 
                         AggiornaGriglia();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Errore, durante l'impostazione dello stato\r\n" + ex.Message);
                     }
                     finally
                     {
@@ -412,10 +416,11 @@ namespace JalteRio
             catch (System.Exception ex1)
             {
 
-                // Errors are logged here and not rethrown, so callers get no sign of failure.
-                // Notes handled before the failing one keep their new state in both systems.
+                // Errors are logged here and rethrown, so callers show them. Notes handled
+                // before the failing one keep their new state in both systems.
                 LogManager.GetLogger("Imposta Stato")
                     .Error("Errore nell'impostazione dello stato", ex1);
+                throw;
             }
             finally
             {
@@ -734,8 +739,7 @@ namespace JalteRio
                                     LogManager.GetLogger("Invia a Business").Debug(risultato.Rifout);
                                     LogManager.GetLogger("Invia a Business").Debug(risultato.ID);
                                     // The note is marked "I" only after SalvaDocumento succeeds.
-                                    // impostaStato logs its own errors, so this call does not stop
-                                    // the loop.
+                                    // An error of impostaStato stops the loop like any other.
                                     impostaStato(new int[] { riga }, "I");
                                 }
                             }
@@ -756,6 +760,7 @@ namespace JalteRio
                         clientiMancanti++;
                         gridView1.UnselectRow(riga);
                     }
+                    cli.Close();
                 }
                 if (clientiMancanti > 0)
                 {
@@ -1222,6 +1227,7 @@ namespace JalteRio
    
             DialogResult result = inputBox.ShowDialog();
             input = textBox.Text;
+            inputBox.Dispose();
             return result;
         }
 

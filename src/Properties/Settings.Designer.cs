@@ -17,7 +17,7 @@ namespace JalteRio.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=192.168.2.190\\SQLExpress;Initial Catalog=EvleTra;Persist S" +
-            "ecurity Info=True;User ID=sa;Password=<password>")]
+            "ecurity Info=True")]
         public string cnnBusiness {
             get {
                 return ((string)(this["cnnBusiness"]));
@@ -37,7 +37,7 @@ namespace JalteRio.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("Dsn=DITTADB;server=192.168.2.222;service=sqlrodbc;charset=ISO8859-1;quoting=" +
-            "0;bulkfetch=1;protocol=A02;uid=user_wr;password=Yes;pwd=<password>")]
+            "0;bulkfetch=1;protocol=A02;password=Yes")]
         public string cnnSara {
             get {
                 return ((string)(this["cnnSara"]));
@@ -111,7 +111,7 @@ FROM [dbo].[_DOCUME] DC2")]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute(@"Data Source=BUSINESS\NTS;Initial Catalog=TEST;Persist Security Info=True;User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"Data Source=BUSINESS\NTS;Initial Catalog=TEST;Persist Security Info=True")]
         public string cnnNTS {
             get {
                 return ((string)(this["cnnNTS"]));

@@ -34,6 +34,16 @@ namespace JalteRio.Tests
             Assert.Equal(-1, Dati.TagFat(201));
             Assert.Equal(0, Dati.TagFat(203));
             Assert.Empty(Ui.Messaggi);
+
+            // A database error while setting the state is shown.
+            using (Ui.Imposta("cnnSara", "Dsn=NESSUNA"))
+                Ui.ConForm(form =>
+                {
+                    Dati.Spunta(form, 203);
+                    Ui.Premi(form, "btnControllate_Click");
+                });
+            Assert.StartsWith("Errore, durante l'impostazione dello stato", Assert.Single(Ui.Messaggi));
+            Assert.Equal("", Dati.Staging(203, "StatoLogo"));
         }
 
         [Fact]
@@ -81,6 +91,16 @@ namespace JalteRio.Tests
             Assert.Equal(0, Dati.TagFat(220));
             Assert.Equal("C", Dati.Staging(221, "StatoLogo"));
             Assert.Equal(-1, Dati.TagFat(221));
+
+            Ui.Messaggi.Clear();
+            using (Ui.Imposta("cnnSara", "Dsn=NESSUNA"))
+                Ui.ConForm(form =>
+                {
+                    Dati.Spunta(form, 221);
+                    Ui.Premi(form, "btnResetStato_Click");
+                });
+            Assert.StartsWith("Errore, durante la procedura", Ui.Messaggi[1]);
+            Assert.Equal("C", Dati.Staging(221, "StatoLogo"));
         }
 
         [Fact]

@@ -116,6 +116,16 @@ namespace JalteRio.Tests
             Assert.Contains(Ui.Messaggi, m => m.Contains("Errore di inizializzazione (6)"));
             Assert.Equal("", Dati.Staging(330, "StatoLogo"));
             Assert.Equal(0, Dati.TagFat(330));
+
+            // A saved document whose note cannot be marked stops the send too.
+            Bolla(331);
+            Dati.Riga(331, 1);
+            using (Ui.Imposta("cnnSara", "Dsn=NESSUNA"))
+                Invia("btnInvia_Click", 331);
+            Assert.Contains(Ui.Messaggi, m => m.Contains("Errore di inizializzazione (8)"));
+            Assert.DoesNotContain("Invio documenti terminato.", Ui.Messaggi);
+            Assert.Equal(4010001, Documento(331, "tm_conto"));
+            Assert.Equal("", Dati.Staging(331, "StatoLogo"));
         }
 
         [Fact]
