@@ -72,15 +72,15 @@ namespace JalteRio
                         {
                             cnn.Open();
                             Console.WriteLine(string.Format("Start copy Docume at {0}", DateTime.Now));
-                            string cmdDelFieDoc;
-                            string cmdDeledFieDoc_FMT = "DELETE FROM _DOCUME_FMT ";
+                            string campoStato;
+                            string cmdDelDocume_FMT = "DELETE FROM _DOCUME_FMT ";
                             if (!Settings.Default.CNS)
                             {
-                                cmdDelFieDoc = "StatoLogo";
+                                campoStato = "StatoLogo";
                             }
                             else
                             {
-                                cmdDelFieDoc = "StatoAltro";
+                                campoStato = "StatoAltro";
                             }
 
                             // _DOCUME rows are reached only through _DBOLLE.NEWROR and their
@@ -90,7 +90,7 @@ namespace JalteRio
                             sqlStato = "DELETE FROM _DOCUME FROM _DOCUME " +
                                 " INNER JOIN _DBOLLE ON _DBOLLE.NEWROR = _DOCUME.DOCFIE " +
                                 " INNER JOIN _TBOLLE ON _DBOLLE.NUMBOL = _TBOLLE.NUMBOL " +
-                                " WHERE " + cmdDelFieDoc + "='' ";
+                                " WHERE " + campoStato + "='' ";
                             if (Settings.Default.CNS)
                             {
                                 sqlStato += " AND _TBOLLE.NUMBOL >=50000";
@@ -98,7 +98,7 @@ namespace JalteRio
                             new SqlCommand(sqlStato, cnn).ExecuteNonQuery();
                             // Emptied in full because formatDocume reinserts one row for every
                             // DOCFIE in _DOCUME.
-                            new SqlCommand(cmdDeledFieDoc_FMT, cnn).ExecuteNonQuery();
+                            new SqlCommand(cmdDelDocume_FMT, cnn).ExecuteNonQuery();
 
                             if (queryDoc.HasRows)
                             {
@@ -219,36 +219,36 @@ namespace JalteRio
                     SaraConn.Open();
                     log4net.LogManager.GetLogger("ImportTBOLLE").Debug(cmdTBolle);
                     OdbcCommand comm = new OdbcCommand(cmdTBolle, SaraConn);
-                    OdbcDataReader dtTBorsa = comm.ExecuteReader();
+                    OdbcDataReader dtTBolle = comm.ExecuteReader();
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
                     {
                         cnn.Open();
                         Console.WriteLine(string.Format("Start copy TBolle at {0}", DateTime.Now));
-                        string cmdDelF;
+                        string campoStato;
                         if (!Settings.Default.CNS)
                         {
-                            cmdDelF = "StatoLogo";
+                            campoStato = "StatoLogo";
                         }
                         else
                         {
-                            cmdDelF = "StatoAltro";
+                            campoStato = "StatoAltro";
                         }
                         // Lines are deleted first because they are found through the join to their
                         // header. Deleting the headers first would leave those lines unmatched. No
                         // transaction spans these steps, so a failed copy leaves the deleted rows
                         // gone.
                         new SqlCommand("DELETE FROM _DBOLLE FROM _DBOLLE INNER JOIN _TBOLLE ON _DBOLLE.NUMBOL = _TBOLLE.NUMBOL " +
-                            "WHERE " + cmdDelF + "='' ", cnn).ExecuteNonQuery();
+                            "WHERE " + campoStato + "='' ", cnn).ExecuteNonQuery();
 
-                        new SqlCommand("DELETE FROM _TBOLLE WHERE " + cmdDelF + "='' ", cnn).ExecuteNonQuery();
-                        if (dtTBorsa.HasRows)
+                        new SqlCommand("DELETE FROM _TBOLLE WHERE " + campoStato + "='' ", cnn).ExecuteNonQuery();
+                        if (dtTBolle.HasRows)
                         {
                             using (SqlBulkCopy s = new SqlBulkCopy(cnn))
                             {
                                 s.DestinationTableName = "_TBOLLE";
                                 try {
-                                    s.WriteToServer(dtTBorsa);
+                                    s.WriteToServer(dtTBolle);
                                 }
                                 catch (Exception)
                                 {
@@ -256,7 +256,7 @@ namespace JalteRio
                                 }
                                 finally
                                 {
-                                    dtTBorsa.Close();
+                                    dtTBolle.Close();
                                     Console.WriteLine(string.Format("End copy TBolle at {0}", DateTime.Now));
                                 }
 
@@ -531,17 +531,17 @@ namespace JalteRio
                     {
                         cnn.Open();
                         Console.WriteLine(string.Format("Start copy DBolle at {0}", DateTime.Now));
-                        string cmdDelF;
+                        string campoStato;
                         if (!Settings.Default.CNS)
                         {
-                            cmdDelF = "StatoLogo";
+                            campoStato = "StatoLogo";
                         }
                         else
                         {
-                            cmdDelF = "StatoAltro";
+                            campoStato = "StatoAltro";
                         }
                         new SqlCommand("DELETE FROM _DBOLLE FROM _DBOLLE INNER JOIN _TBOLLE ON _DBOLLE.NUMBOL = _TBOLLE.NUMBOL " +
-                            "WHERE " + cmdDelF + "='' ", cnn).ExecuteNonQuery();
+                            "WHERE " + campoStato + "='' ", cnn).ExecuteNonQuery();
                         
                         if (dtDBolle.HasRows)
                         {
