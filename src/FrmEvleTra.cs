@@ -402,7 +402,7 @@ namespace JalteRio
 
 
                             LogManager.GetLogger("Imposta Stato")
-                                      .Debug("Impostato in EvleTra stato " + stato.ToString() + " a NUMBOL = " +
+                                      .Debug("Impostato in EvleTra stato " + stato + " a NUMBOL = " +
                                              appNumBol.ToString().Replace(", ", "."));
                         }
                         catch (System.Exception ex3)
@@ -533,10 +533,9 @@ namespace JalteRio
                                     if (categoria.Length == 6)
                                     {
                                         string appCat1 = categoria.Substring(0, 4);
-                                        string appCat2 = categoria;
                                         int cat1;
                                         int cat2;
-                                        if (int.TryParse(appCat1, out cat1) && int.TryParse(appCat2, out cat2))
+                                        if (int.TryParse(appCat1, out cat1) && int.TryParse(categoria, out cat2))
                                         {
                                             Art.gruppo = cat1;
                                             Art.sottogruppo = cat2;

@@ -212,13 +212,11 @@ namespace JalteRio
         {
             try
             {
-                string cmdTBolle = strSql;
-
                 using (OdbcConnection SaraConn = new OdbcConnection(Properties.Settings.Default.cnnSara))
                 {
                     SaraConn.Open();
-                    log4net.LogManager.GetLogger("ImportTBOLLE").Debug(cmdTBolle);
-                    OdbcCommand comm = new OdbcCommand(cmdTBolle, SaraConn);
+                    log4net.LogManager.GetLogger("ImportTBOLLE").Debug(strSql);
+                    OdbcCommand comm = new OdbcCommand(strSql, SaraConn);
                     OdbcDataReader dtTBolle = comm.ExecuteReader();
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
@@ -312,13 +310,11 @@ namespace JalteRio
 
             try
             {
-                string strSql = cmdDBolle;
-
                 using (OdbcConnection SaraConn = new OdbcConnection(Properties.Settings.Default.cnnSara))
                 {
                     SaraConn.Open();
           
-                    OdbcCommand comm = new OdbcCommand(strSql, SaraConn);
+                    OdbcCommand comm = new OdbcCommand(cmdDBolle, SaraConn);
                     OdbcDataReader dtDBolle = comm.ExecuteReader();
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
@@ -417,13 +413,11 @@ namespace JalteRio
 
             try
             {
-                string strSql = cmdDocume;
-
                 using (OdbcConnection SaraConn = new OdbcConnection(Properties.Settings.Default.cnnSara))
                 {
                     SaraConn.Open();
                     log4net.LogManager.GetLogger("ImportaTblDocume - Docume - 1").Debug(cmdDocume);
-                    OdbcCommand comm = new OdbcCommand(strSql, SaraConn);
+                    OdbcCommand comm = new OdbcCommand(cmdDocume, SaraConn);
                     OdbcDataReader dtBolle = comm.ExecuteReader();
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
@@ -460,13 +454,11 @@ namespace JalteRio
 
             try
             {
-                string strSql = cmdDocume;
-
                 using (OdbcConnection SaraConn = new OdbcConnection(Properties.Settings.Default.cnnSara))
                 {
                     SaraConn.Open();
                     log4net.LogManager.GetLogger("ImportaTblDocume - Docume - 2").Debug(cmdDocume);
-                    OdbcCommand comm = new OdbcCommand(strSql, SaraConn);
+                    OdbcCommand comm = new OdbcCommand(cmdDocume, SaraConn);
                     OdbcDataReader dtRighe = comm.ExecuteReader();
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
@@ -519,13 +511,12 @@ namespace JalteRio
         {
             try
             {
-                string cmdDBolle = strSql;
                 using (OdbcConnection SaraConn = new OdbcConnection(Properties.Settings.Default.cnnSara))
                 {
                     SaraConn.Open();
-                    OdbcCommand comm = new OdbcCommand(cmdDBolle, SaraConn);
+                    OdbcCommand comm = new OdbcCommand(strSql, SaraConn);
                     OdbcDataReader dtDBolle = comm.ExecuteReader();
-                    log4net.LogManager.GetLogger("ImportDBOLLE").Debug(cmdDBolle);
+                    log4net.LogManager.GetLogger("ImportDBOLLE").Debug(strSql);
 
                     using (SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnnBusiness))
                     {
